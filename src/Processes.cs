@@ -53,9 +53,9 @@ namespace SpielzeitManager
             if (processname != null)
             {
                 // GetProcessesByName expects the name without the extension, so "game.exe" becomes
-                // "game"; the replacement also removes ".exe" found elsewhere in the name.
-                if (processname.Contains(".exe"))
-                    processname = processname.Replace(".exe", "");
+                // "game"; only a trailing ".exe" is removed.
+                if (processname.EndsWith(".exe"))
+                    processname = processname.Substring(0, processname.Length - 4);
             }
 
             try
