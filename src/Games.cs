@@ -16,9 +16,8 @@ namespace SpielzeitManager
             XmlSerializer xs = new XmlSerializer(games.GetType());
             // FileMode.Create truncates an existing file, so a failed Serialize can leave it empty
             // or partly written.
-            FileStream fs = new FileStream(Info.GameStatsFileFullPath, FileMode.Create);
-            xs.Serialize(fs, games);
-            fs.Close();
+            using (FileStream fs = new FileStream(Info.GameStatsFileFullPath, FileMode.Create))
+                xs.Serialize(fs, games);
         }
 
         static internal List<Game> Load(string path = null)
@@ -27,12 +26,13 @@ namespace SpielzeitManager
                 path = Info.GameStatsFileFullPath;
 
             XmlSerializer xs = new XmlSerializer(typeof(List<Game>));
-            FileStream fs = new FileStream(path, FileMode.Open);
-            List<Game> l = (List<Game>)xs.Deserialize(fs);
-            // Writes the loaded list back out as XML to the console.
-            xs.Serialize(Console.Out, l);
-            fs.Close();
-            return l;
+            using (FileStream fs = new FileStream(path, FileMode.Open))
+            {
+                List<Game> l = (List<Game>)xs.Deserialize(fs);
+                // Writes the loaded list back out as XML to the console.
+                xs.Serialize(Console.Out, l);
+                return l;
+            }
         }
     }
 }

@@ -31,6 +31,10 @@ namespace SpielzeitManager
             Games.Save(ListOf("c.exe"));
             Assert.Equal(new[] { "a.exe", "b.exe" }, Names(Games.Load(other)));
             File.Delete(other);
+
+            File.WriteAllText(Info.GameStatsFileFullPath, "");
+            Assert.Throws<System.InvalidOperationException>(() => Games.Load());
+            Games.Save(ListOf("d.exe"));
         }
 
         [Fact]
