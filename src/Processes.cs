@@ -19,7 +19,7 @@ namespace SpielzeitManager
             try
             {
                 //prüfen ob Programm schon gestartet ist und ist dies der Fall nachfragen ob es erneut gestartet werden soll
-                string processname = Process.GetCurrentProcess().ProcessName.ToString();
+                string processname = Process.GetCurrentProcess().ProcessName;
 
                 // The current instance is counted too, so more than one match means another copy
                 // with the same process name.
