@@ -62,7 +62,7 @@ namespace SpielzeitManager
             {
                 // A null name reaches this call unchanged; any exception shows the error dialog
                 // and reports not running.
-                return Process.GetProcessesByName(processname).Length != 0 ? true : false;
+                return Process.GetProcessesByName(processname).Length != 0;
             }
             catch (Exception ex)
             {
